@@ -1,0 +1,9 @@
+using UnityEngine;
+
+public class TokenCollision : MonoBehaviour {
+
+    void OnCollisionEnter2D(Collision2D coll) {
+        Debug.Log("Boom");
+    }
+
+}
